@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class groundtrigger : MonoBehaviour
+{
+	virtual public void OnTriggerEnter ( Collider other  )
+	{
+	// Any exit clears the flag, even while another collider stays inside.
+	triggered = 1;
+	}
+
+	virtual public void OnTriggerExit ( Collider other  )
+	{
+	triggered = 0;
+	}
+}
