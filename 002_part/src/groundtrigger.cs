@@ -3,6 +3,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class groundtrigger : MonoBehaviour
 {
+	public static int triggered;
+
 	virtual public void OnTriggerEnter ( Collider other  )
 	{
 	// Any exit clears the flag, even while another collider stays inside.

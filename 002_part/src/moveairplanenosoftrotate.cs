@@ -3,6 +3,21 @@ using UnityEngine;
 [System.Serializable]
 public partial class moveairplanenosoftrotate : MonoBehaviour
 {
+	public int horInput;
+	public int verInput;
+	public int accInput;
+	public int brakeInput;
+	public int gameover;
+	public int rotationx;
+	public int rotationy;
+	public int rotationz;
+	public float speed;
+	public float uplift;
+	public float airplaneangley;
+	public float positionx;
+	public float positiony;
+	public float positionz;
+
 	virtual public void Start()
 	{
 		horInput = 0;
