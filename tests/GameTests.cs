@@ -78,8 +78,10 @@ public class GameTests
 			var plane = StartedPlane();
 			plane.gameover = platform == RuntimePlatform.Android ? 0 : 1;
 			plane.horInput = 1;
+			plane.accInput = 1;
 			plane.Update();
 			AssertVector(0, 10, 355, plane.transform.eulerAngles);
+			Assert.Equal(749, plane.speed, 2);
 		}
 	}
 
