@@ -42,11 +42,12 @@ Time.deltaTime = 0.02f;
 bool touching = false;
 for(int frame = 1; frame <= frames; frame++)
 {
-	if(!touching && plane.transform.position.y <= 0)
+	bool below = plane.transform.position.y <= 0;
+	if(below && !touching)
 		ground.OnTriggerEnter(new Collider());
-	else if(touching && plane.transform.position.y > 0)
+	if(!below && touching)
 		ground.OnTriggerExit(new Collider());
-	touching = plane.transform.position.y <= 0;
+	touching = below;
 	plane.Update();
 	camera.LateUpdate();
 	if(frame % 50 == 0 || frame == frames)
