@@ -4,6 +4,6 @@ using UnityEngine;
 /// Carries the damage amount together with the object that dealt it.
 /// </summary>
 public struct DamagePackage {
-	public UnityEngine.GameObject Owner;
+	public GameObject Owner;
 	public int Damage;
 }
