@@ -78,22 +78,22 @@ public partial class moveairplanenosoftrotate : MonoBehaviour
 				
 			// With no button held, each roll band is turned 50 degrees per second back toward 0 or
 			// 360; the integer truncation leaves 0 uncorrected.
-			if( ((rotationz) > 0)  && ( (rotationz) < 90) && !Input.GetButton("Horizontal"))
+			if(rotationz > 0 && rotationz < 90 && !Input.GetButton("Horizontal"))
 	        this.transform.Rotate( 0, 0, Time.deltaTime * -50);
 
-			if(( (rotationz) > 0) && ( (rotationz) > (360) - (90)) && !Input.GetButton("Horizontal"))
+			if(rotationz > 0 && rotationz > 270 && !Input.GetButton("Horizontal"))
 	        this.transform.Rotate( 0, 0, Time.deltaTime * 50);
 
-			if( ( (rotationz) > (90) * 2)  && ( (rotationz) < (90) * 3) && !Input.GetButton("Horizontal"))
+			if(rotationz > 180 && rotationz < 270 && !Input.GetButton("Horizontal"))
 	        this.transform.Rotate( 0, 0, Time.deltaTime * -50);
 
-			if( ( (rotationz) < (90) * 2)  && ( (rotationz) > 90) && !Input.GetButton("Horizontal"))
+			if(rotationz < 180 && rotationz > 90 && !Input.GetButton("Horizontal"))
 	        this.transform.Rotate( 0, 0, Time.deltaTime * 50);
 
-			if( ( (rotationx) > 0 && (rotationx) < 180) && !Input.GetButton("Vertical"))
+			if(rotationx > 0 && rotationx < 180 && !Input.GetButton("Vertical"))
 	        this.transform.Rotate( Time.deltaTime * -50, 0, 0);
 
-			if( ( (rotationx) > 0)  && ( (rotationx) > 180) && !Input.GetButton("Vertical"))
+			if(rotationx > 0 && rotationx > 180 && !Input.GetButton("Vertical"))
 	        this.transform.Rotate( Time.deltaTime * 50,0, 0);
 
 			
@@ -165,22 +165,22 @@ public partial class moveairplanenosoftrotate : MonoBehaviour
 			positiony = this.transform.position.y;
 			positionz = this.transform.position.z;
 				
-			if( ((rotationz) > 0)  && ( (rotationz) < 90) && horInput == 0)
+			if(rotationz > 0 && rotationz < 90 && horInput == 0)
 	        this.transform.Rotate( 0, 0, Time.deltaTime * -50);
 
-			if(( (rotationz) > 0) && ( (rotationz) > (360) - (90)) && horInput == 0)
+			if(rotationz > 0 && rotationz > 270 && horInput == 0)
 	        this.transform.Rotate( 0, 0, Time.deltaTime * 50);
 
-			if( ( (rotationz) > (90) * 2)  && ( (rotationz) < (90) * 3) && horInput == 0)
+			if(rotationz > 180 && rotationz < 270 && horInput == 0)
 	        this.transform.Rotate( 0, 0, Time.deltaTime * -50);
 
-			if( ( (rotationz) < (90) * 2)  && ( (rotationz) > 90) && horInput == 0)
+			if(rotationz < 180 && rotationz > 90 && horInput == 0)
 	        this.transform.Rotate( 0, 0, Time.deltaTime * 50);
 
-			if( ( (rotationx) > 0 && (rotationx) < 180) && verInput == 0)
+			if(rotationx > 0 && rotationx < 180 && verInput == 0)
 	        this.transform.Rotate( Time.deltaTime * -50, 0, 0);
 
-			if( ( (rotationx) > 0)  && ( (rotationx) > 180) && verInput == 0)
+			if(rotationx > 0 && rotationx > 180 && verInput == 0)
 	        this.transform.Rotate( Time.deltaTime * 50,0, 0);
 
 			
