@@ -30,7 +30,7 @@ public class SmoothFollow : MonoBehaviour
 		this.transform.position -= currentRotation * Vector3.forward * distance;
 
 		// Height is replaced after the offset, so only the yaw-based offset sets x and z.
-		this.transform.position = new Vector3(this.transform.position.x , (currentHeight ), this.transform.position.z);
+		this.transform.position = new Vector3(this.transform.position.x, currentHeight, this.transform.position.z);
 		
 		this.transform.LookAt (target);
 	}
