@@ -7,12 +7,12 @@ public partial class groundtrigger : MonoBehaviour
 
 	virtual public void OnTriggerEnter ( Collider other  )
 	{
-	// Any exit clears the flag, even while another collider stays inside.
 	triggered = 1;
 	}
 
 	virtual public void OnTriggerExit ( Collider other  )
 	{
+	// Any exit clears the flag, even while another collider stays inside.
 	triggered = 0;
 	}
 }
